@@ -1,0 +1,7 @@
+namespace ConeVoltageConversionClassLibrary.Constants
+{
+	public enum LogicalOperator
+	{
+		Or, And
+	}
+}

@@ -1,0 +1,13 @@
+namespace ConeVoltageConversionClassLibrary.Constants
+{
+	public enum RelationalOperator
+	{
+		LessThan,
+		LessThanEqualsTo,
+		EqualsTo,
+		NotEquals,
+		GreaterThanEqualsTo,
+		GreaterThan
+	}
+
+}
