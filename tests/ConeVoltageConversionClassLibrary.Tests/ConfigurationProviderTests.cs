@@ -10,19 +10,12 @@ namespace ConeVoltageConversionClassLibrary.Tests
 	/// Everything that loads ConfigurationProvider's static configuration stays in this one class,
 	/// so that none of it runs in parallel.
 	/// </summary>
-	public class ConfigurationProviderTests : IDisposable
+	public class ConfigurationProviderTests : ConfigFolderTest
 	{
-		private readonly string directory = TestData.WriteConfig(TestData.Config);
-
-		public void Dispose()
-		{
-			Directory.Delete(directory, true);
-		}
-
 		private void Load(string xml)
 		{
-			File.WriteAllText(Path.Combine(directory, "VoltageConversion.config"), xml);
-			ConfigurationProvider.ConfigDirectory = directory;
+			File.WriteAllText(ConfigFile, xml);
+			ConfigurationProvider.ConfigDirectory = ConfigDirectory;
 			ConfigurationProvider.Load();
 		}
 
@@ -36,8 +29,8 @@ namespace ConeVoltageConversionClassLibrary.Tests
 		[Fact]
 		public void LoadSearchAndSave()
 		{
-			Load(TestData.Config);
-			Assert.Equal(Path.Combine(directory, "VoltageConversion.config"), ConfigurationProvider.ConfigFile);
+			Load(Config);
+			Assert.Equal(ConfigFile, ConfigurationProvider.ConfigFile);
 			InstrumentMapping mapping = ConfigurationProvider.Search("quattro", "XEVO");
 			Assert.Equal(3, mapping.ConversionRules.Count);
 			Assert.Null(ConfigurationProvider.Search("Xevo", "Quattro"));
@@ -52,7 +45,7 @@ namespace ConeVoltageConversionClassLibrary.Tests
 		[Fact]
 		public void ValidateStopsWithTheRuleMessageAndOtherwiseReturnsNull()
 		{
-			Load(TestData.Config);
+			Load(Config);
 			ValidationResult negative = ProcessingRuleProvider.Validate(-1);
 			Assert.Equal(ProcessingOption.Stop, negative.ProcessingOption);
 			Assert.Equal("Negative cone voltage", negative.Message);
@@ -63,7 +56,7 @@ namespace ConeVoltageConversionClassLibrary.Tests
 		[Fact]
 		public void ConvertSortsTheItemsAndMarksTheDataSet()
 		{
-			Load(TestData.Config);
+			Load(Config);
 			ConversionProvider<ConeVoltageConversionItem> provider = new ConversionProvider<ConeVoltageConversionItem>();
 			provider.InstrumentMapping = ConfigurationProvider.Search("Quattro", "Xevo");
 			ConeVoltageConversionItem converted = Item(30), same = Item(10), stopped = Item(-5), undefined = Item(150);
@@ -95,17 +88,16 @@ namespace ConeVoltageConversionClassLibrary.Tests
 		public void ConfigurationErrorsCarryTheirMessages()
 		{
 			Assert.Equal("The path provided by you does not exists.", Assert.Throws<DirectoryNotFoundException>(
-				() => ConfigurationProvider.ConfigDirectory = Path.Combine(directory, "missing")).Message);
+				() => ConfigurationProvider.ConfigDirectory = Path.Combine(ConfigDirectory, "missing")).Message);
 
-			string file = Path.Combine(directory, "VoltageConversion.config");
-			File.Delete(file);
-			ConfigurationProvider.ConfigDirectory = directory;
-			Assert.Equal("Can't find the configuration file (" + file + ")",
+			File.Delete(ConfigFile);
+			ConfigurationProvider.ConfigDirectory = ConfigDirectory;
+			Assert.Equal("Can't find the configuration file (" + ConfigFile + ")",
 				Assert.Throws<FileNotFoundException>(ConfigurationProvider.Load).Message);
-			File.WriteAllText(file, " \n ");
-			Assert.Equal("File " + file + " is empty", Assert.Throws<InvalidDataException>(ConfigurationProvider.Load).Message);
+			File.WriteAllText(ConfigFile, " \n ");
+			Assert.Equal("File " + ConfigFile + " is empty", Assert.Throws<InvalidDataException>(ConfigurationProvider.Load).Message);
 
-			Exception error = Assert.Throws<InvalidOperationException>(() => Load(TestData.Config.Replace("From=\"Quattro\"", "From=\"\"")));
+			Exception error = Assert.Throws<InvalidOperationException>(() => Load(Config.Replace("From=\"Quattro\"", "From=\"\"")));
 			Assert.Contains("\"From\" instrument is required", Common.GetMessage(error));
 
 			// A root set to nil loads as no configuration at all.

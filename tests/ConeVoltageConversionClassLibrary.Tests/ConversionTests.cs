@@ -1,26 +1,13 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
 
 using ConeVoltageConversionClassLibrary.Constants;
 using Xunit;
 
 namespace ConeVoltageConversionClassLibrary.Tests
 {
-	public class ConversionTests : IDisposable
+	public class ConversionTests : ConfigFolderTest
 	{
-		private readonly string directory = TestData.WriteConfig(TestData.Config);
-
-		public void Dispose()
-		{
-			Directory.Delete(directory, true);
-		}
-
-		private string File
-		{
-			get { return Path.Combine(directory, "VoltageConversion.config"); }
-		}
-
 		private static Condition Condition(LogicalOperator logicalOperator, RelationalOperator relationalOperator, double compareValue)
 		{
 			Condition condition = new Condition();
@@ -70,7 +57,7 @@ namespace ConeVoltageConversionClassLibrary.Tests
 		public void GetConvertedValueFollowsTheFirstRuleThatHolds()
 		{
 			ConversionProvider<ConeVoltageConversionItem> provider = new ConversionProvider<ConeVoltageConversionItem>();
-			provider.InstrumentMapping = Serializer<Configuration>.GetData(File).InstrumentMappings[0];
+			provider.InstrumentMapping = Serializer<Configuration>.GetData(ConfigFile).InstrumentMappings[0];
 			Assert.Equal(20, provider.GetConvertedValue(20));
 			Assert.Equal(26, provider.GetConvertedValue(21));
 			Assert.Equal(70, provider.GetConvertedValue(61));
@@ -80,12 +67,12 @@ namespace ConeVoltageConversionClassLibrary.Tests
 		[Fact]
 		public void SerializerSavesOverAndReadsBack()
 		{
-			Configuration configuration = Serializer<Configuration>.GetData(File);
+			Configuration configuration = Serializer<Configuration>.GetData(ConfigFile);
 			configuration.ProcessingRules.Clear();
 			configuration.InstrumentMappings[0].ConversionRules.RemoveAt(0);
-			Serializer<Configuration>.SaveData(configuration, File);
+			Serializer<Configuration>.SaveData(configuration, ConfigFile);
 
-			Configuration read = Serializer<Configuration>.GetData(File);
+			Configuration read = Serializer<Configuration>.GetData(ConfigFile);
 			Assert.Empty(read.ProcessingRules);
 			ConversionRule rule = read.InstrumentMappings[0].ConversionRules[0];
 			Assert.Equal(ValueOption.ConfigResultAsConversionFactor, rule.SuccussValueOption);

@@ -1,12 +1,16 @@
+using System;
 using System.IO;
 
 namespace ConeVoltageConversionClassLibrary.Tests
 {
 	/// <summary>
-	/// The VoltageConversion.config that the tests convert with, and the folder it is written to.
+	/// Base of the test classes: writes the VoltageConversion.config that the tests convert with
+	/// into a new temporary folder, and deletes the folder afterwards.
 	/// </summary>
-	internal static class TestData
+	public abstract class ConfigFolderTest : IDisposable
 	{
+		private readonly string directory = Directory.CreateTempSubdirectory().FullName;
+
 		/// <summary>
 		/// Stops a negative or an over 200 cone voltage; maps Quattro to Xevo with
 		/// [0, 20] kept, (20, 60] plus 5 and (60, 100] set to 70.
@@ -46,15 +50,30 @@ namespace ConeVoltageConversionClassLibrary.Tests
 	</InstrumentMappings>
 </Configuration>";
 
-		/// <summary>
-		/// Writes <paramref name="xml"/> as VoltageConversion.config into a new temporary folder.
-		/// </summary>
-		/// <returns>The folder.</returns>
-		public static string WriteConfig(string xml)
+		protected ConfigFolderTest()
 		{
-			string directory = Directory.CreateTempSubdirectory().FullName;
-			File.WriteAllText(Path.Combine(directory, "VoltageConversion.config"), xml);
-			return directory;
+			File.WriteAllText(ConfigFile, Config);
+		}
+
+		/// <summary>
+		/// Gets the temporary folder.
+		/// </summary>
+		protected string ConfigDirectory
+		{
+			get { return directory; }
+		}
+
+		/// <summary>
+		/// Gets the path of the VoltageConversion.config in the temporary folder.
+		/// </summary>
+		protected string ConfigFile
+		{
+			get { return Path.Combine(directory, "VoltageConversion.config"); }
+		}
+
+		public void Dispose()
+		{
+			Directory.Delete(directory, true);
 		}
 	}
 }
