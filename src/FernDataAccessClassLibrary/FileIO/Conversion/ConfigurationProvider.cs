@@ -27,7 +27,7 @@ namespace ConeVoltageConversionClassLibrary
 		}
 
 		/// <summary>
-		/// Gets on XmlConfiguration
+		/// Gets the XML configuration.
 		/// </summary>
 		public static Configuration Configuration
 		{
@@ -44,7 +44,7 @@ namespace ConeVoltageConversionClassLibrary
 			{
 				if (!Directory.Exists(value))
 				{
-					throw new DirectoryNotFoundException(Resources. DirectoryDoesNotExistMessage);
+					throw new DirectoryNotFoundException(Resources.DirectoryDoesNotExistMessage);
 				}
 
 				configDirectory = value;
@@ -68,7 +68,6 @@ namespace ConeVoltageConversionClassLibrary
 				throw new FileNotFoundException(message);
 			}
 
-			Configuration config = null;
 			using (StreamReader reader = new StreamReader(configFile))
 			{
 				if (reader.ReadToEnd().Trim().Length <= 0)
@@ -77,8 +76,7 @@ namespace ConeVoltageConversionClassLibrary
 				}
 			}
 
-			config = Serializer<Configuration>.GetData(configFile);
-			configuration = config;
+			configuration = Serializer<Configuration>.GetData(configFile);
 		}
 
 		/// <summary>
