@@ -18,11 +18,9 @@ namespace ConeVoltageConversionClassLibrary
 
 		public double GetConvertedValue(double input)
 		{
-			bool conditionResult;
 			foreach (ConversionRule rule in instrumentMapping.ConversionRules)
 			{
-				conditionResult = ConditionProvider.EvaluateConditions(input, rule.Conditions);
-				if (!conditionResult) { continue; }
+				if (!ConditionProvider.EvaluateConditions(input, rule.Conditions)) { continue; }
 				switch (rule.SuccussValueOption)
 				{
 					case ValueOption.ConfigResultAsAbsoluteValue:

@@ -9,10 +9,9 @@ namespace ConeVoltageConversionClassLibrary
 			ValidationResult result = new ValidationResult();
 			
 			result.ProcessingOption = ProcessingOption.Continue;
-			bool conditionMatched;
 			foreach (ProcessingRule rule in ConfigurationProvider.Configuration.ProcessingRules)
 			{
-				conditionMatched = ConditionProvider.EvaluateConditions(value, rule.Conditions);
+				bool conditionMatched = ConditionProvider.EvaluateConditions(value, rule.Conditions);
 				if ((conditionMatched && rule.PostSuccessOption == ProcessingOption.Stop)
 					|| (!conditionMatched && rule.PostFailureOption == ProcessingOption.Stop))
 				{

@@ -17,11 +17,10 @@ namespace ConeVoltageConversionClassLibrary
 		public static bool EvaluateConditions(double value, List<Condition> conditions)
 		{
 			bool result = false;
-			bool conditionResult;
 
 			foreach (Condition condition in conditions)
 			{
-				conditionResult = EvaluateCondition(value, condition);
+				bool conditionResult = EvaluateCondition(value, condition);
 
 				switch (condition.LogicalOperator)
 				{
