@@ -28,8 +28,7 @@ namespace ConeVoltageConversionClassLibrary
 						result = result || conditionResult;
 						break;
 					case LogicalOperator.And:
-						if (result == false) { result = false; }
-						else result = conditionResult;
+						result = result && conditionResult;
 						break;
 					default:
 						break;
